@@ -11,7 +11,7 @@ public class collect : MonoBehaviour
     /// <summary>
     /// Static, so the count is shared by every collect instance and survives scene loads.
     /// </summary>
-    public static int wood = 1;
+    public static int wood = 0;
 
     // Start is called before the first frame update
     void Start()
@@ -33,10 +33,8 @@ public class collect : MonoBehaviour
         {
             text.GetComponent<Animator>().Play("fadeout");
             text1.SetActive(false);
-            // Shows the value before incrementing: starting at 1, the first pickup shows 1, then
-            // wood becomes 2.
-            textbox.GetComponent<Text>().text = " " + wood;
             wood++;
+            textbox.GetComponent<Text>().text = " " + wood;
             Debug.Log("free");
 
 

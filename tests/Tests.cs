@@ -1,18 +1,17 @@
+using System.Diagnostics;
 using UnityEngine;
 using Xunit;
 
-// One class: the scripts share static state.
 public class Tests
 {
-    // Runs the game on the input and gives the last frame's line.
-    static string Run(string input, int wood = 1)
+    // Runs the game on the input, as a new process from its start values, and gives the last
+    // frame's line.
+    static string Run(string input)
     {
-        collect.wood = wood;
-        StringWriter output = new();
-        Console.SetIn(new StringReader(input));
-        Console.SetOut(output);
-        Example.Main();
-        return output.ToString().TrimEnd().Split('\n')[^1];
+        Process game = Process.Start(new ProcessStartInfo("dotnet", [AppContext.BaseDirectory + "Example.dll"]) { RedirectStandardInput = true, RedirectStandardOutput = true });
+        game.StandardInput.Write(input);
+        game.StandardInput.Close();
+        return game.StandardOutput.ReadToEnd().TrimEnd().Split('\n')[^1];
     }
 
     [Fact]
@@ -32,13 +31,13 @@ public class Tests
     [Fact]
     public void PickingWood()
     {
-        Assert.Contains("wood 3, counter \" 2\"", Run("enter\nF\nF\n"));
+        Assert.Contains("wood 2, counter \" 2\"", Run("enter\nF\nF\n"));
     }
 
     [Fact]
     public void Transform()
     {
-        Assert.Contains("wood 0, counter \" 0\", player transform,", Run("Ekey\n"));
+        Assert.Contains("wood 0, counter \" 0\", player transform,", Run("enter\nF\nEkey\n"));
     }
 
     [Fact]
@@ -51,7 +50,7 @@ public class Tests
     [Fact]
     public void OnlyThePlayerInRangePicksWood()
     {
-        Assert.Contains("wood 1,", Run("F\nenter\nexit\nF\n"));
+        Assert.Contains("wood 0,", Run("F\nenter\nexit\nF\n"));
         check tree = new GameObject().AddComponent<check>();
         tree.gameObject.SendMessage("OnTriggerEnter2D", new GameObject().AddComponent<Collider2D>());
         Assert.False(tree.close);
@@ -62,7 +61,7 @@ public class Tests
     [Fact]
     public void TransformOnceOnlyAndNotWithoutWood()
     {
-        Assert.Contains("wood 1,", Run("Ekey\nEkey\n", 2));
-        Assert.Contains("player ,", Run("Ekey\n", 0));
+        Assert.Contains("wood 1,", Run("enter\nF\nF\nEkey\nEkey\n"));
+        Assert.Contains("player ,", Run("Ekey\n"));
     }
 }
